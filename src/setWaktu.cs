@@ -20,6 +20,7 @@ public class setWaktu : MonoBehaviour
 	// Use this for initialization
 	void Awake()
 	{
+		Time.timeScale = 1;
 		init = Time.time;
         popup.active = false;
 		
@@ -53,8 +54,8 @@ public class setWaktu : MonoBehaviour
 			if(GameManager.score >= scoreMax)
 			{
 				popup.active = true;
-				// Pausing with timeScale 0 persists across scene loads until something sets it
-				// back.
+				// Pausing with timeScale 0 persists across scene loads until the next level's Awake
+				// sets it back.
 				Time.timeScale = 0;
 				
 				// Unlocks the level named by the level field, e.g. 3 writes savedlevel3 = 1, read
