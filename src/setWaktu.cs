@@ -43,9 +43,9 @@ public class setWaktu : MonoBehaviour
 		seconds = resetseconds % 60;                
 		minutes = resetseconds / 60; // Convert seconds to minutes and seconds
 		if (popup.active==isTrue)
-			texttime = string.Format("{0}:{1}", 0, 0); // Parse the count down from the string.format() function
+			texttime = string.Format("{0}:{1:00}", 0, 0); // Parse the count down from the string.format() function
 		else
-			texttime = string.Format("{0}:{1}", minutes, seconds); // Parse the count down from the string.format() function
+			texttime = string.Format("{0}:{1:00}", minutes, seconds); // Parse the count down from the string.format() function
 		(GetComponent(typeof(GUIText)) as GUIText).text = texttime;		
 		// Stays true on every GUI call after time runs out, so the popups and save repeat;
 		// statusIklan keeps the ad to one showing.

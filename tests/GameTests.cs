@@ -39,7 +39,7 @@ public class GameTests
 		Engine.Load("level2");
 		Assert.Equal("level2: timer AdmobVNTISInterstitialObject 1:29", Engine.Do("wait 0.5"));
 		Engine.Do("score 20");
-		Assert.Equal("level2: timer popup AdmobVNTISInterstitialObject 0:0", Engine.Do("wait 95"));
+		Assert.Equal("level2: timer popup AdmobVNTISInterstitialObject 0:00", Engine.Do("wait 95"));
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(1, PlayerPrefs.GetInt("savedlevel3"));
 		Assert.Equal("ad: interstitial shown" + Environment.NewLine, output.ToString());
@@ -51,7 +51,7 @@ public class GameTests
 		PlayerPrefs.SetInt("savedlevel3", 0);
 		Engine.Load("level2");
 		Engine.Do("score 19");
-		Assert.Equal("level2: timer popupGO AdmobVNTISInterstitialObject 0:0", Engine.Do("wait 95"));
+		Assert.Equal("level2: timer popupGO AdmobVNTISInterstitialObject 0:00", Engine.Do("wait 95"));
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(0, PlayerPrefs.GetInt("savedlevel3"));
 	}
