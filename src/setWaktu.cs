@@ -35,14 +35,13 @@ public class setWaktu : MonoBehaviour
 	
 	void OnGUI() //When using the GUI for something, OnGUI() is best to use
 	{
-        bool isTrue = true;
 		float change; // A temporary float to hold the current time left
 		change = Time.time - init; // Update the change variable
 		// Casting truncates toward zero, so 89.6 seconds left displays as 1:29.
 		resetseconds = (int)(CountSeconds - change); // Find out seconds only, convert it to an int
 		seconds = resetseconds % 60;                
 		minutes = resetseconds / 60; // Convert seconds to minutes and seconds
-		if (popup.active==isTrue)
+		if (popup.active)
 			texttime = string.Format("{0}:{1:00}", 0, 0); // Parse the count down from the string.format() function
 		else
 			texttime = string.Format("{0}:{1:00}", minutes, seconds); // Parse the count down from the string.format() function

@@ -15,13 +15,12 @@ public class tombol : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		bool isTrue = true;
-		if(ShowGUI==isTrue)
+		if(ShowGUI)
 			GetComponent<GUITexture>().enabled = true;
 		else
 			GetComponent<GUITexture>().enabled = false;
 		
-		if(ShowGUI == isTrue)
+		if(ShowGUI)
 		{
 		if (Input.touchCount > 0)
        {
