@@ -45,7 +45,7 @@ public static class Engine
 				line += " " + o.name;
 		GameObject timer = GameObject.Find("timer");
 		if (timer != null)
-			line += " " + ((GUIText)timer.GetComponent("GUIText")).text;
+			line += " " + timer.GetComponent<GUIText>().text;
 		return line;
 	}
 

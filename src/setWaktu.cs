@@ -30,7 +30,7 @@ public class setWaktu : MonoBehaviour
         CountSeconds += CountMinutes * 60;
 		
 		// Throws in Awake if no object with this exact name and component exists in the scene.
-		x = (AdmobVNTIS_Interstitial)GameObject.Find("AdmobVNTISInterstitialObject").GetComponent("AdmobVNTIS_Interstitial");
+		x = GameObject.Find("AdmobVNTISInterstitialObject").GetComponent<AdmobVNTIS_Interstitial>();
 	}
 	
 	void OnGUI() //When using the GUI for something, OnGUI() is best to use
@@ -45,7 +45,7 @@ public class setWaktu : MonoBehaviour
 			texttime = string.Format("{0}:{1:00}", 0, 0); // Parse the count down from the string.format() function
 		else
 			texttime = string.Format("{0}:{1:00}", minutes, seconds); // Parse the count down from the string.format() function
-		(GetComponent(typeof(GUIText)) as GUIText).text = texttime;		
+		GetComponent<GUIText>().text = texttime;		
 		// Stays true on every GUI call after time runs out, so the popups and save repeat;
 		// statusIklan keeps the ad to one showing.
 		if(seconds <= 0 && minutes <= 0)

@@ -1,6 +1,5 @@
 // A plain stand-in for the Unity engine, which hosts the game's scripts and is not rebuilt here: only the
 // members that the scripts and the start call, each doing its work on the scene held in memory.
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
@@ -32,9 +31,7 @@ namespace UnityEngine
 			return component;
 		}
 
-		public Component GetComponent(string type) => components.Find(c => c.GetType().Name == type);
-
-		public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
+		public T GetComponent<T>() where T : Component => (T)components.Find(c => c is T);
 
 		// Calls the named method, public or not, on each component that has it.
 		public void SendMessage(string method)
@@ -48,9 +45,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
-		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
+		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 	}
 
 	public class MonoBehaviour : Component
