@@ -14,7 +14,7 @@ public class setWaktu : MonoBehaviour
 	public int scoreMax;
 	public int level;
 	int lev;
-	public AdmobVNTIS_Interstitial x;
+	public AdmobVNTIS_Interstitial interstitial;
 	public int statusIklan;
 	
 	// Use this for initialization
@@ -30,7 +30,7 @@ public class setWaktu : MonoBehaviour
         CountSeconds += CountMinutes * 60;
 		
 		// Throws in Awake if no object with this exact name and component exists in the scene.
-		x = GameObject.Find("AdmobVNTISInterstitialObject").GetComponent<AdmobVNTIS_Interstitial>();
+		interstitial = GameObject.Find("AdmobVNTISInterstitialObject").GetComponent<AdmobVNTIS_Interstitial>();
 	}
 	
 	void OnGUI() //When using the GUI for something, OnGUI() is best to use
@@ -62,7 +62,7 @@ public class setWaktu : MonoBehaviour
 				PlayerPrefs.SetInt("savedlevel"+level, 1);
 				if(statusIklan == 0)
 				{
-					x.showInterstitialImmediately();
+					interstitial.showInterstitialImmediately();
 					statusIklan = 1;
 				}
 			}
@@ -73,7 +73,7 @@ public class setWaktu : MonoBehaviour
 				
 				if(statusIklan == 0)
 				{
-					x.showInterstitialImmediately();
+					interstitial.showInterstitialImmediately();
 					statusIklan = 1;
 				}
 			}			
